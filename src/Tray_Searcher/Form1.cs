@@ -16,35 +16,35 @@ namespace Tray_Searcher
             kwtb.Items.Add(kwtb.Text);
             if (sescb.SelectedItem == "Google")
             {
-                Process.Start("http://www.google.com/search?hl=en&q=" + Uri.EscapeDataString(kwtb.Text) + "&btnG=Google+Search&aq=f&oq=");
+                OpenPage("http://www.google.com/search?hl=en&q=" + Uri.EscapeDataString(kwtb.Text) + "&btnG=Google+Search&aq=f&oq=");
             }
             else if (sescb.SelectedItem == "CodePlex")
             {
-                Process.Start("http://www.codeplex.com/site/search?projectSearchText=" + Uri.EscapeDataString(kwtb.Text));
+                OpenPage("http://www.codeplex.com/site/search?projectSearchText=" + Uri.EscapeDataString(kwtb.Text));
             }
             else if (sescb.SelectedItem == "Yahoo!")
             {
-                Process.Start("http://au.search.yahoo.com/search?p=" + Uri.EscapeDataString(kwtb.Text) + "&fr=yfp-t-501&ei=UTF-8");
+                OpenPage("http://au.search.yahoo.com/search?p=" + Uri.EscapeDataString(kwtb.Text) + "&fr=yfp-t-501&ei=UTF-8");
             }
             else if (sescb.SelectedItem == "Dog Pile")
             {
-                Process.Start("http://www.dogpile.com/dogpile/ws/results/Web/" + Uri.EscapeDataString(kwtb.Text) + "/1/417/TopNavigation/Relevance/iq=true/zoom=off/_iceUrlFlag=7?_IceUrl=true");
+                OpenPage("http://www.dogpile.com/dogpile/ws/results/Web/" + Uri.EscapeDataString(kwtb.Text) + "/1/417/TopNavigation/Relevance/iq=true/zoom=off/_iceUrlFlag=7?_IceUrl=true");
             }
             else if (sescb.SelectedItem == "All The Web")
             {
-                Process.Start("http://www.alltheweb.com/search?cat=web&cs=utf8&q=" + Uri.EscapeDataString(kwtb.Text) + "&rys=0&itag=crv&_sb_lang=pref");
+                OpenPage("http://www.alltheweb.com/search?cat=web&cs=utf8&q=" + Uri.EscapeDataString(kwtb.Text) + "&rys=0&itag=crv&_sb_lang=pref");
             }
             else if (sescb.SelectedItem == "Live Search")
             {
-                Process.Start("http://search.live.com/results.aspx?q=" + Uri.EscapeDataString(kwtb.Text) + "&form=QBLH");
+                OpenPage("http://search.live.com/results.aspx?q=" + Uri.EscapeDataString(kwtb.Text) + "&form=QBLH");
             }
             else if (sescb.SelectedItem == "HotBot")
             {
-                Process.Start("http://www.hotbot.com/?query="+Uri.EscapeDataString(kwtb.Text)+"&ps=&loc=searchbox&tab=web&mode=search&currProv=lygo");
+                OpenPage("http://www.hotbot.com/?query="+Uri.EscapeDataString(kwtb.Text)+"&ps=&loc=searchbox&tab=web&mode=search&currProv=lygo");
             }
             else if (sescb.SelectedItem == "Web Crawler")
             {
-                Process.Start("http://www.webcrawler.com/webcrawler/ws/results/Web/" + Uri.EscapeDataString(kwtb.Text) + "/1/417/TopNavigation/Relevance/iq=true/zoom=off/_iceUrlFlag=7?_IceUrl=true");
+                OpenPage("http://www.webcrawler.com/webcrawler/ws/results/Web/" + Uri.EscapeDataString(kwtb.Text) + "/1/417/TopNavigation/Relevance/iq=true/zoom=off/_iceUrlFlag=7?_IceUrl=true");
             }
             else
             {
@@ -71,35 +71,35 @@ namespace Tray_Searcher
                 kwtb.Items.Add(kwtb.Text);
                 if (sescb.SelectedItem == "Google")
                 {
-                    Process.Start("http://www.google.com/search?hl=en&q=" + Uri.EscapeDataString(kwtb.Text) + "&btnG=Google+Search&aq=f&oq=");
+                    OpenPage("http://www.google.com/search?hl=en&q=" + Uri.EscapeDataString(kwtb.Text) + "&btnG=Google+Search&aq=f&oq=");
                 }
                 else if (sescb.SelectedItem == "CodePlex")
                 {
-                    Process.Start("http://www.codeplex.com/site/search?projectSearchText=" + Uri.EscapeDataString(kwtb.Text));
+                    OpenPage("http://www.codeplex.com/site/search?projectSearchText=" + Uri.EscapeDataString(kwtb.Text));
                 }
                 else if (sescb.SelectedItem == "Yahoo!")
                 {
-                    Process.Start("http://au.search.yahoo.com/search?p=" + Uri.EscapeDataString(kwtb.Text) + "&fr=yfp-t-501&ei=UTF-8");
+                    OpenPage("http://au.search.yahoo.com/search?p=" + Uri.EscapeDataString(kwtb.Text) + "&fr=yfp-t-501&ei=UTF-8");
                 }
                 else if (sescb.SelectedItem == "Dog Pile")
                 {
-                    Process.Start("http://www.dogpile.com/dogpile/ws/results/Web/" + Uri.EscapeDataString(kwtb.Text) + "/1/417/TopNavigation/Relevance/iq=true/zoom=off/_iceUrlFlag=7?_IceUrl=true");
+                    OpenPage("http://www.dogpile.com/dogpile/ws/results/Web/" + Uri.EscapeDataString(kwtb.Text) + "/1/417/TopNavigation/Relevance/iq=true/zoom=off/_iceUrlFlag=7?_IceUrl=true");
                 }
                 else if (sescb.SelectedItem == "All The Web")
                 {
-                    Process.Start("http://www.alltheweb.com/search?cat=web&cs=utf8&q=" + Uri.EscapeDataString(kwtb.Text) + "&rys=0&itag=crv&_sb_lang=pref");
+                    OpenPage("http://www.alltheweb.com/search?cat=web&cs=utf8&q=" + Uri.EscapeDataString(kwtb.Text) + "&rys=0&itag=crv&_sb_lang=pref");
                 }
                 else if (sescb.SelectedItem == "Live Search")
                 {
-                    Process.Start("http://search.live.com/results.aspx?q=" + Uri.EscapeDataString(kwtb.Text) + "&form=QBLH");
+                    OpenPage("http://search.live.com/results.aspx?q=" + Uri.EscapeDataString(kwtb.Text) + "&form=QBLH");
                 }
                 else if (sescb.SelectedItem == "HotBot")
                 {
-                    Process.Start("http://www.hotbot.com/?query=" + Uri.EscapeDataString(kwtb.Text) + "&ps=&loc=searchbox&tab=web&mode=search&currProv=lygo");
+                    OpenPage("http://www.hotbot.com/?query=" + Uri.EscapeDataString(kwtb.Text) + "&ps=&loc=searchbox&tab=web&mode=search&currProv=lygo");
                 }
                 else if (sescb.SelectedItem == "Web Crawler")
                 {
-                    Process.Start("http://www.webcrawler.com/webcrawler/ws/results/Web/" + Uri.EscapeDataString(kwtb.Text) + "/1/417/TopNavigation/Relevance/iq=true/zoom=off/_iceUrlFlag=7?_IceUrl=true");
+                    OpenPage("http://www.webcrawler.com/webcrawler/ws/results/Web/" + Uri.EscapeDataString(kwtb.Text) + "/1/417/TopNavigation/Relevance/iq=true/zoom=off/_iceUrlFlag=7?_IceUrl=true");
                 }
                 else
                 {
@@ -120,35 +120,35 @@ namespace Tray_Searcher
                 kwtb.Items.Add(kwtb.Text);
                 if (sescb.SelectedItem == "Google")
                 {
-                    Process.Start("http://www.google.com/search?hl=en&q=" + Uri.EscapeDataString(kwtb.Text) + "&btnG=Google+Search&aq=f&oq=");
+                    OpenPage("http://www.google.com/search?hl=en&q=" + Uri.EscapeDataString(kwtb.Text) + "&btnG=Google+Search&aq=f&oq=");
                 }
                 else if (sescb.SelectedItem == "CodePlex")
                 {
-                    Process.Start("http://www.codeplex.com/site/search?projectSearchText=" + Uri.EscapeDataString(kwtb.Text));
+                    OpenPage("http://www.codeplex.com/site/search?projectSearchText=" + Uri.EscapeDataString(kwtb.Text));
                 }
                 else if (sescb.SelectedItem == "Yahoo!")
                 {
-                    Process.Start("http://au.search.yahoo.com/search?p=" + Uri.EscapeDataString(kwtb.Text) + "&fr=yfp-t-501&ei=UTF-8");
+                    OpenPage("http://au.search.yahoo.com/search?p=" + Uri.EscapeDataString(kwtb.Text) + "&fr=yfp-t-501&ei=UTF-8");
                 }
                 else if (sescb.SelectedItem == "Dog Pile")
                 {
-                    Process.Start("http://www.dogpile.com/dogpile/ws/results/Web/" + Uri.EscapeDataString(kwtb.Text) + "/1/417/TopNavigation/Relevance/iq=true/zoom=off/_iceUrlFlag=7?_IceUrl=true");
+                    OpenPage("http://www.dogpile.com/dogpile/ws/results/Web/" + Uri.EscapeDataString(kwtb.Text) + "/1/417/TopNavigation/Relevance/iq=true/zoom=off/_iceUrlFlag=7?_IceUrl=true");
                 }
                 else if (sescb.SelectedItem == "All The Web")
                 {
-                    Process.Start("http://www.alltheweb.com/search?cat=web&cs=utf8&q=" + Uri.EscapeDataString(kwtb.Text) + "&rys=0&itag=crv&_sb_lang=pref");
+                    OpenPage("http://www.alltheweb.com/search?cat=web&cs=utf8&q=" + Uri.EscapeDataString(kwtb.Text) + "&rys=0&itag=crv&_sb_lang=pref");
                 }
                 else if (sescb.SelectedItem == "Live Search")
                 {
-                    Process.Start("http://search.live.com/results.aspx?q=" + Uri.EscapeDataString(kwtb.Text) + "&form=QBLH");
+                    OpenPage("http://search.live.com/results.aspx?q=" + Uri.EscapeDataString(kwtb.Text) + "&form=QBLH");
                 }
                 else if (sescb.SelectedItem == "HotBot")
                 {
-                    Process.Start("http://www.hotbot.com/?query=" + Uri.EscapeDataString(kwtb.Text) + "&ps=&loc=searchbox&tab=web&mode=search&currProv=lygo");
+                    OpenPage("http://www.hotbot.com/?query=" + Uri.EscapeDataString(kwtb.Text) + "&ps=&loc=searchbox&tab=web&mode=search&currProv=lygo");
                 }
                 else if (sescb.SelectedItem == "Web Crawler")
                 {
-                    Process.Start("http://www.webcrawler.com/webcrawler/ws/results/Web/" + Uri.EscapeDataString(kwtb.Text) + "/1/417/TopNavigation/Relevance/iq=true/zoom=off/_iceUrlFlag=7?_IceUrl=true");
+                    OpenPage("http://www.webcrawler.com/webcrawler/ws/results/Web/" + Uri.EscapeDataString(kwtb.Text) + "/1/417/TopNavigation/Relevance/iq=true/zoom=off/_iceUrlFlag=7?_IceUrl=true");
                 }
                 else
                 {
@@ -171,6 +171,18 @@ namespace Tray_Searcher
         private void kwtb_MouseEnter(object sender, EventArgs e)
         {
             kwtb.SelectAll();
+        }
+
+        private void OpenPage(string url)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                Process.Start("xdg-open", url);
+            }
+            else
+            {
+                Process.Start(url);
+            }
         }
     }
 }
