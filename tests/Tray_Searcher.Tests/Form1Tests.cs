@@ -10,8 +10,6 @@ namespace Tray_Searcher.Tests
     [TestFixture]
     public class Form1Tests
     {
-        private const string DogPilePage = "http://www.dogpile.com/dogpile/ws/results/Web/mono%20forms/1/417/TopNavigation/Relevance/iq=true/zoom=off/_iceUrlFlag=7?_IceUrl=true";
-
         private Form1 form;
         private string pages;
 
@@ -81,7 +79,7 @@ namespace Tray_Searcher.Tests
             Raise(Item<ToolStripComboBox>(box), "OnKeyDown", new KeyEventArgs(Keys.A));
             Raise(Item<ToolStripComboBox>(box), "OnKeyDown", new KeyEventArgs(Keys.Return));
 
-            Assert.AreEqual(new[] { DogPilePage }, OpenedPages(2));
+            Assert.AreEqual(new[] { "http://www.dogpile.com/dogpile/ws/results/Web/mono%20forms/1/417/TopNavigation/Relevance/iq=true/zoom=off/_iceUrlFlag=7?_IceUrl=true" }, OpenedPages(2));
             Assert.Contains("mono forms", Item<ToolStripComboBox>("kwtb").Items);
         }
 
